@@ -1,0 +1,44 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class BackToInstructions : MonoBehaviour
+{
+	public AudioClip beep;
+
+	public GUISkin menuSkin;
+
+	public float areaWidth;
+
+	public float areaHeight;
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = menuSkin;
+		// Places the area toward the lower left of the screen.
+		float x = (float)Screen.width * 0.1f - areaWidth * 0.1f;
+		float y = (float)Screen.height * 0.9f - areaHeight * 0.9f;
+		GUILayout.BeginArea(new Rect(x, y, areaWidth, areaHeight));
+		if (GUILayout.Button("BACK"))
+		{
+			StartCoroutine(OpenLevel("Instructions"));
+			// Index 1 loads at once; the coroutine's load by name follows later.
+			Application.LoadLevel(1);
+		}
+		GUILayout.EndArea();
+	}
+
+	public virtual IEnumerator OpenLevel(string level)
+	{
+		// Needs an AudioSource on this GameObject for the beep.
+		GetComponent<AudioSource>().PlayOneShot(beep);
+		yield return (object)new WaitForSeconds(0.35f);
+		Application.LoadLevel(level);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
