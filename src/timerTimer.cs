@@ -18,12 +18,9 @@ public class timerTimer : MonoBehaviour
 
 	public virtual void Update()
 	{
+		Countdown();
 	}
 
-	/// <summary>
-	/// Countdown is not called from Update here, so the timer only moves when something else calls
-	/// it.
-	/// </summary>
 	public virtual void Countdown()
 	{
 		timer -= Time.deltaTime;

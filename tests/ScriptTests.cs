@@ -87,4 +87,21 @@ public class ScriptTests
 		Host.Frame(0.02f, null, -1);
 		Assert.Contains("LoadLevel Advanced Breakout Kit", Host.Record);
 	}
+
+	[Fact]
+	public void TimeBoxCountsDownByDeltaTimeAndLoadsTheGameAtZero()
+	{
+		dynamic timer = Place("timerTimer");
+		Host.Frame(0.02f, null, -1);
+		Assert.Equal(new string[] { "Box (10, 10, 85, 20) Time: 60" }, Host.Record);
+		Assert.Equal(60f - 0.02f, timer.timer);
+		Assert.DoesNotContain("LoadLevel Advanced Breakout Kit", Frames(1499));
+		Assert.Equal("Box (10, 10, 85, 20) Time: 30", Host.Record[0]);
+		Assert.Contains("LoadLevel Advanced Breakout Kit", Frames(1510));
+		Assert.Equal(0f, timer.timer);
+		timer = Place("timerTimer");
+		timer.timer = 0f;
+		Host.Frame(0.02f, null, -1);
+		Assert.Contains("LoadLevel Advanced Breakout Kit", Host.Record);
+	}
 }
