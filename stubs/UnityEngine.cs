@@ -85,11 +85,6 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		internal static string Number(float value)
-		{
-			return value.ToString(CultureInfo.InvariantCulture);
-		}
 	}
 
 	public class GameObject
@@ -180,7 +175,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return "(" + Host.Number(x) + ", " + Host.Number(y) + ", " + Host.Number(width) + ", " + Host.Number(height) + ")";
+			return string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2}, {3})", x, y, width, height);
 		}
 	}
 
