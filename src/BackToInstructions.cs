@@ -24,8 +24,6 @@ public class BackToInstructions : MonoBehaviour
 		if (GUILayout.Button("BACK"))
 		{
 			StartCoroutine(OpenLevel("Instructions"));
-			// Index 1 loads at once; the coroutine's load by name follows later.
-			Application.LoadLevel(1);
 		}
 		GUILayout.EndArea();
 	}

@@ -25,8 +25,6 @@ public class NextObjectiveButton : MonoBehaviour
 		if (GUILayout.Button("NEXT: OBJECTIVE/SCORE"))
 		{
 			StartCoroutine(OpenLevel("Instructions_pt2"));
-			// Index 3 loads at once, before the delayed load of "Instructions_pt2".
-			Application.LoadLevel(3);
 		}
 		GUILayout.EndArea();
 	}

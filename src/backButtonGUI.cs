@@ -24,10 +24,7 @@ public class backButtonGUI : MonoBehaviour
 		GUILayout.BeginArea(new Rect(x, y, areaWidth, areaHeight));
 		if (GUILayout.Button("BACK"))
 		{
-			// The immediate load of index 0 runs before the coroutine's delayed load of
-			// "mainMenu".
 			StartCoroutine(OpenLevel("mainMenu"));
-			Application.LoadLevel(0);
 		}
 		GUILayout.EndArea();
 	}

@@ -34,14 +34,10 @@ public class mainMenu : MonoBehaviour
 		if (GUILayout.Button("PLAY"))
 		{
 			StartCoroutine(OpenLevel("Advanced Breakout Kit"));
-			// Index 2 loads at once; the coroutine's delayed load by name comes after.
-			Application.LoadLevel(2);
 		}
 		if (GUILayout.Button("INSTRUCTIONS"))
 		{
 			StartCoroutine(OpenLevel("Instructions"));
-			// Index 1 loads straight away, before the delayed load by name.
-			Application.LoadLevel(1);
 		}
 		if (GUILayout.Button("QUIT"))
 		{

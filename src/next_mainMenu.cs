@@ -24,8 +24,6 @@ public class next_mainMenu : MonoBehaviour
 		if (GUILayout.Button("MAIN MENU"))
 		{
 			StartCoroutine(OpenLevel("mainMenu"));
-			// Index 0 loads at once, ahead of the delayed load of "mainMenu".
-			Application.LoadLevel(0);
 		}
 		GUILayout.EndArea();
 	}

@@ -24,8 +24,6 @@ public class next_powerups : MonoBehaviour
 		if (GUILayout.Button("NEXT: POWER-UPS"))
 		{
 			StartCoroutine(OpenLevel("Instructions_pt3"));
-			// Index 4 loads straight away, before the delayed load of "Instructions_pt3".
-			Application.LoadLevel(4);
 		}
 		GUILayout.EndArea();
 	}

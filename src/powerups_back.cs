@@ -24,8 +24,6 @@ public class powerups_back : MonoBehaviour
 		if (GUILayout.Button("BACK: OBJECTIVE/SCORE"))
 		{
 			StartCoroutine(OpenLevel("Instructions_pt2"));
-			// Index 3 loads at once, before the delayed load of "Instructions_pt2".
-			Application.LoadLevel(3);
 		}
 		GUILayout.EndArea();
 	}

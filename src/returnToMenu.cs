@@ -34,8 +34,6 @@ public class returnToMenu : MonoBehaviour
 		if (GUILayout.Button("MENU"))
 		{
 			StartCoroutine(OpenLevel("mainMenu"));
-			// Index 0 loads at once, ahead of the delayed load of "mainMenu".
-			Application.LoadLevel(0);
 		}
 		if (GUILayout.Button("QUIT"))
 		{

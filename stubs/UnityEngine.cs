@@ -232,11 +232,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static void LoadLevel(int index)
-		{
-			Host.Record.Add("LoadLevel " + index);
-		}
-
 		public static void LoadLevel(string name)
 		{
 			Host.Record.Add("LoadLevel " + name);

@@ -37,22 +37,22 @@ public class ScriptTests
 	}
 
 	[Theory]
-	[InlineData("mainMenu", "PLAY", 2, "Advanced Breakout Kit", "(300, 225, 200, 150)")]
-	[InlineData("mainMenu", "INSTRUCTIONS", 1, "Instructions", "(300, 225, 200, 150)")]
-	[InlineData("BackToInstructions", "BACK", 1, "Instructions", "(60, 405, 200, 150)")]
-	[InlineData("NextObjectiveButton", "NEXT: OBJECTIVE/SCORE", 3, "Instructions_pt2", "(540, 405, 200, 150)")]
-	[InlineData("backButtonGUI", "BACK", 0, "mainMenu", "(60, 405, 200, 150)")]
-	[InlineData("next_mainMenu", "MAIN MENU", 0, "mainMenu", "(540, 405, 200, 150)")]
-	[InlineData("next_powerups", "NEXT: POWER-UPS", 4, "Instructions_pt3", "(540, 405, 200, 150)")]
-	[InlineData("powerups_back", "BACK: OBJECTIVE/SCORE", 3, "Instructions_pt2", "(60, 405, 200, 150)")]
-	[InlineData("returnToMenu", "MENU", 0, "mainMenu", "(620, 21, 200, 150)")]
-	public void ButtonBeepsAndLoadsItsIndexAtOnceThenItsLevelByName(string script, string label, int index, string level, string area)
+	[InlineData("mainMenu", "PLAY", "Advanced Breakout Kit", "(300, 225, 200, 150)")]
+	[InlineData("mainMenu", "INSTRUCTIONS", "Instructions", "(300, 225, 200, 150)")]
+	[InlineData("BackToInstructions", "BACK", "Instructions", "(60, 405, 200, 150)")]
+	[InlineData("NextObjectiveButton", "NEXT: OBJECTIVE/SCORE", "Instructions_pt2", "(540, 405, 200, 150)")]
+	[InlineData("backButtonGUI", "BACK", "mainMenu", "(60, 405, 200, 150)")]
+	[InlineData("next_mainMenu", "MAIN MENU", "mainMenu", "(540, 405, 200, 150)")]
+	[InlineData("next_powerups", "NEXT: POWER-UPS", "Instructions_pt3", "(540, 405, 200, 150)")]
+	[InlineData("powerups_back", "BACK: OBJECTIVE/SCORE", "Instructions_pt2", "(60, 405, 200, 150)")]
+	[InlineData("returnToMenu", "MENU", "mainMenu", "(620, 21, 200, 150)")]
+	public void ButtonBeepsAndLoadsItsLevelByNameAfterTheWait(string script, string label, string level, string area)
 	{
 		PlaceMenu(script);
 		Host.Frame(0.02f, label, -1);
 		Assert.Equal("BeginArea " + area, Host.Record[0]);
-		Assert.Equal(new string[] { "PlayOneShot", "LoadLevel " + index }, Host.Record.FindAll(line => !line.StartsWith("B")));
-		Assert.DoesNotContain("LoadLevel " + level, Frames(17));
+		Assert.Equal(new string[] { "PlayOneShot" }, Host.Record.FindAll(line => !line.StartsWith("B")));
+		Assert.DoesNotContain(Frames(17), line => line.StartsWith("LoadLevel"));
 		Assert.Contains("LoadLevel " + level, Frames(1));
 	}
 
