@@ -32,7 +32,7 @@ public class BackToInstructions : MonoBehaviour
 	{
 		// Needs an AudioSource on this GameObject for the beep.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 

@@ -33,7 +33,7 @@ public class NextObjectiveButton : MonoBehaviour
 	{
 		// Needs an AudioSource here; the beep plays before the wait of 0.35 seconds.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 

@@ -34,7 +34,7 @@ public class backButtonGUI : MonoBehaviour
 		// Needs an AudioSource on the same GameObject; the scene loads after a 0.35 second wait so
 		// the beep can start.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 

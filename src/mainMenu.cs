@@ -51,7 +51,7 @@ public class mainMenu : MonoBehaviour
 		// Needs an AudioSource on this GameObject; the wait lets the beep begin before the scene
 		// changes.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 

@@ -32,7 +32,7 @@ public class next_powerups : MonoBehaviour
 	{
 		// Needs an AudioSource here; the scene waits 0.35 seconds after the beep.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 

@@ -32,7 +32,7 @@ public class powerups_back : MonoBehaviour
 	{
 		// Needs an AudioSource; the wait of 0.35 seconds lets the beep start.
 		GetComponent<AudioSource>().PlayOneShot(beep);
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		Application.LoadLevel(level);
 	}
 
