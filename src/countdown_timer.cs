@@ -38,14 +38,12 @@ public class countdown_timer : MonoBehaviour
 			initialtime = Time.time;
 			CountSeconds += CountMinutes * 60;
 		}
-		float num = default(float);
-		num = Time.time - initialtime;
 		// Whole seconds left, truncated toward zero; 90 seconds with 30.4 elapsed gives 59.
-		restseconds = (int)((float)CountSeconds - num);
+		restseconds = (int)(CountSeconds - (Time.time - initialtime));
 		seconds = restseconds % 60;
 		minutes = restseconds / 60;
 		texttime = string.Format("{0:00} : {1:00}", minutes, seconds);
-		((GUIText)GetComponent(typeof(GUIText))).text = texttime;
+		GetComponent<GUIText>().text = texttime;
 		// Fires once the truncated remainder reaches zero or below, restarting the game scene.
 		if (seconds <= 0 && minutes <= 0)
 		{
